@@ -1,0 +1,13 @@
+using System.ServiceModel;
+using System.ServiceModel.Web;
+using System.Security.Permissions;
+using LordaLia.FenveTro;
+using LordaLia.WCFErrorHandlers;
+using LordaLia.WebOffice.Dom.Utils;
+using Account = LordaLia.WebOffice.Dom.Account;
+using DocService;
+using JetBrains.Annotations;
+
+namespace LordaLia.FenveTro
+{
+}

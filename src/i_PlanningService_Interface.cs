@@ -1,0 +1,18 @@
+using System.ServiceModel;
+using System.ServiceModel.Channels;
+using System.ServiceModel.Description;
+using System.ServiceModel.Dispatcher;
+using System.ServiceModel.Web;
+using System.Security.Cryptography.X509Certificates;
+using LordaLia.FenveTro;
+using LordaLia.WebOffice.Dom.Utils;
+using Account = LordaLia.WebOffice.Dom.Account;
+using DocService;
+using Session = DocService.Session;
+
+using LordaLia.WCFErrorHandlers;
+using JetBrains.Annotations;
+
+namespace LordaLia.FenveTro
+{
+}
