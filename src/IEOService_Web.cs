@@ -7,8 +7,6 @@ using System.ServiceModel.Web;
 using LordaLia.FenveTro;
 using LordaLia.WebOffice.Dom;
 using LordaLia.WebOffice.Dom.Utils;
-using LordaLia.WebOffice.Dom.Utils.Validators;
-using LordaLia.WebOffice.Services;
 using LordaLia.WCFErrorHandlers;
 
 namespace LordaLia.FenveTro

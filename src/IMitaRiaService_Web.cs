@@ -9,9 +9,7 @@ using System.ServiceModel.Web;
 using System.Security.Cryptography.X509Certificates;
 using LordaLia.FenveTro;
 using LordaLia.WebOffice.Dom.Utils;
-using Account = LordaLia.WebOffice.Dom.Account;
 using LordaLia.FenveTro.FastRouteDispatch;
-using Session = DocService.Session;
 
 using LordaLia.WCFErrorHandlers;
 using JetBrains.Annotations;

@@ -7,9 +7,7 @@ using System.ServiceModel.Web;
 using System.Security.Cryptography.X509Certificates;
 using LordaLia.FenveTro;
 using LordaLia.WebOffice.Dom.Utils;
-using Account = LordaLia.WebOffice.Dom.Account;
 using LordaLia.FenveTro.FastRouteDispatch;
-using Session = DocService.Session;
 
 using LordaLia.WCFErrorHandlers;
 using JetBrains.Annotations;
@@ -24,17 +22,17 @@ namespace LordaLia.FenveTro
 		/// </summary>
 		[OperationContract]
 		[FaultContract(typeof(ErrorsFault))]
-		[return: NotNull]
+		[NotNull]
 		List<WL_RollingStock> WL_GetKRSList (string sessionId, string ekkId, string user_name);
 
 		[OperationContract]
 		[FaultContract(typeof(ErrorsFault))]
-		[return: NotNull]
+		[NotNull]
 		List<WL_CountryInfo> WL_GetCountryWL3List (string sessionId, string ekkId, string user_name);
 
 		[OperationContract]
 		[FaultContract(typeof(ErrorsFault))]
-		[return: NotNull]
+		[NotNull]
 		List<WL_OwnerInfo> WL_GetRSOwnerWL3List (string sessionId, string ekkId, string user_name);
 
 		/// <summary>
@@ -42,7 +40,7 @@ namespace LordaLia.FenveTro
 		/// </summary>
 		[OperationContract]
 		[FaultContract(typeof(ErrorsFault))]
-		[return: NotNull]
+		[NotNull]
 		List<WL_Header> WL_GetList (
 			string sessionId, string ekkId, string user_name, int reestr_type, int start, int count, ulong? min_revision);
 
@@ -53,7 +51,7 @@ namespace LordaLia.FenveTro
 		/// </summary>
 		[OperationContract]
 		[FaultContract(typeof(ErrorsFault))]
-		[return: NotNull]
+		[NotNull]
 		byte [] WL_ExportListToXls (string sessionId, eWLCFDParam param);
 
 		#endregion
@@ -66,12 +64,12 @@ namespace LordaLia.FenveTro
 		/// </summary>
 		[OperationContract]
 		[FaultContract(typeof(ErrorsFault))]
-		[return: NotNull]
+		[NotNull]
 		eWLCFDInfo WL_Create (string sessionId, eWLCFDParam param);
 
 		[OperationContract]
 		[FaultContract(typeof(ErrorsFault))]
-		[return: NotNull]
+		[NotNull]
 		eWLCFDInfo WL_Get (string sessionId, eWLCFDParam param);
 
 		/// <summary>
@@ -125,7 +123,7 @@ namespace LordaLia.FenveTro
 		/// </summary>
 		[OperationContract]
 		[FaultContract(typeof(ErrorsFault))]
-		[return: NotNull]
+		[NotNull]
 		MitaRia_CoverDoc_RetID WL_SaveCoverDoc (
 			string sessionId, eWLCFDParam param, [ProvidesContext, NotNull]MitaRia_CoverDocInfo cover_doc);
 
@@ -135,7 +133,7 @@ namespace LordaLia.FenveTro
 		/// </summary>
 		[OperationContract]
 		[FaultContract(typeof(ErrorsFault))]
-		[return: NotNull]
+		[NotNull]
 		byte[] WL_GetCoverDoc (string sessionId, eWLCFDParam param);
 
 		[OperationContract]

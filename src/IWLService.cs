@@ -3,8 +3,6 @@ using System.ServiceModel;
 using System.ServiceModel.Web;
 using LordaLia.FenveTro;
 using LordaLia.WebOffice.Dom.Utils;
-using Account = LordaLia.WebOffice.Dom.Account;
-using DocService;
 
 using LordaLia.WCFErrorHandlers;
 using JetBrains.Annotations;
@@ -19,7 +17,7 @@ namespace LordaLia.FenveTro
 		/// Получить список станций из НСИ
 		/// </summary>
 		[OperationContract]
-		[return: NotNull]
+		[NotNull]
 		List<MitaRia_StationInfo> WL_GetNsiStation (
 			string       sessionId
 			,  string       ekkId
@@ -33,7 +31,7 @@ namespace LordaLia.FenveTro
 		/// Получить список станций из НСИ
 		/// </summary>
 		[OperationContract]
-		[return: NotNull]
+		[NotNull]
 		List<MitaRia_StationInfo> WL_GetNsiStationEntry (
 			   string       sessionId
 			,  string       ekkId	  
@@ -47,7 +45,7 @@ namespace LordaLia.FenveTro
 		/// Получить список станций из НСИ
 		/// </summary>
 		[OperationContract]
-		[return: NotNull]
+		[NotNull]
 		List<MitaRia_StationInfo> WL_GetNsiStationEntry3rd (
 			   string       sessionId
 			,  string       ekkId
@@ -61,7 +59,7 @@ namespace LordaLia.FenveTro
 		/// Получить список железных дорог из НСИ
 		/// </summary>
 		[OperationContract]
-		[return: NotNull]
+		[NotNull]
 		List<MitaRia_AdministrationInfo> WL_GetNsiAdministration (
 			   string  sessionId
 			,  string  ekkId           
@@ -75,7 +73,7 @@ namespace LordaLia.FenveTro
 		/// Получить список грузов из НСИ
 		/// </summary>
 		[OperationContract]
-		[return: NotNull]
+		[NotNull]
 		List<MitaRia_CargoInfo> WL_GetNsiCargo (
 			   string  sessionId
 			,  string  ekkId
@@ -89,7 +87,7 @@ namespace LordaLia.FenveTro
 		/// Получить список экспортеров из НСИ
 		/// </summary>
 		[OperationContract]
-		[return: NotNull]
+		[NotNull]
 		List<WL_ExporterInfo> WL_GetNsiExporter (
 			   string  sessionId
 			,  string  ekkId

@@ -63,13 +63,13 @@ namespace LordaLia.FenveTro
 			/// </summary>
 			[OperationContract]
 			[FaultContract(typeof(ErrorsFault))]
-			[return: NotNull]
+			[NotNull]
 			eWLCFDInfo MitaRia_WL_Create (
 				string docTypeId );
 
 			[OperationContract]
 			[FaultContract(typeof(ErrorsFault))]
-			[return: NotNull]
+			[NotNull]
 			eWLCFDInfo MitaRia_WL_Get (
 				string id );
 
@@ -92,7 +92,7 @@ namespace LordaLia.FenveTro
 			/// </summary>
 			[OperationContract]
 			[FaultContract(typeof(ErrorsFault))]
-			[return: NotNull]
+			[NotNull]
 			eWLCFDInfo MitaRia_WL_SaveSigned ( string id
 				,   SignerInfo signer, string dataBase64, string signatureBase64 );
 
@@ -135,27 +135,27 @@ namespace LordaLia.FenveTro
 		public interface IWLService_Web
 		{
 			[OperationContract]
-			[return: NotNull]
+			[NotNull]
 			PagedArray<MitaRia_StationInfo> WL_GetNsiStation (PagedQuery query);
 
 			[OperationContract]
-			[return: NotNull]
+			[NotNull]
 			PagedArray<MitaRia_StationInfo> WL_GetNsiStationEntry (PagedQuery query);
 
 			[OperationContract]
-			[return: NotNull]
+			[NotNull]
 			PagedArray<MitaRia_StationInfo> WL_GetNsiStationEntry3rd (PagedQuery query);
 
 			[OperationContract]
-			[return: NotNull]
+			[NotNull]
 			PagedArray<MitaRia_AdministrationInfo> WL_GetNsiAdministration (PagedQuery query);
 
 			[OperationContract]
-			[return: NotNull]
+			[NotNull]
 			PagedArray<MitaRia_CargoInfo> WL_GetNsiCargo (PagedQuery query);
 
 			[OperationContract]
-			[return: NotNull]
+			[NotNull]
 			PagedArray<WL_ExporterInfo> WL_GetNsiExporter (PagedQuery query);
 
 
@@ -167,7 +167,7 @@ namespace LordaLia.FenveTro
 			/// </summary>
 			[OperationContract]
 			[FaultContract(typeof(ErrorsFault))]
-			[return: NotNull]
+			[NotNull]
 			PagedArray<WL_Header> WL_GetList ( int reestr_type, int start, int count );
 
 				#endregion

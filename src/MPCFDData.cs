@@ -8,9 +8,7 @@ using System.ServiceModel;
 using System.ServiceModel.Security;
 using System.Xml.Serialization;
 
-using LordaLia.NonCDF.DataModel;
 using System.Runtime;
-using LordaLia.FenveTro.Common.DataContracts;
 
 #endregion using
 

@@ -7,7 +7,6 @@ using System.ServiceModel;
 using System.ServiceModel.Security;
 using System.Xml.Serialization;
 
-using LordaLia.NonCDF.DataModel;
 using System.Runtime;
 
 #endregion using

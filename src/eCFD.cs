@@ -5,7 +5,6 @@ using System.Text;
 using System.Xml;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;
-using LordaLia.ServerUtils;
 using System.IO;
 
 

@@ -2,7 +2,6 @@ using System.Text;
 using System.Xml;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;
-using LordaLia.ServerUtils;
 
 namespace LordaLia.FenveTro
 {

@@ -4,7 +4,6 @@ using System.Xml.Serialization;
 using System.ServiceModel;
 using System.Runtime.Serialization;
 using System.Collections.Generic;
-using LordaLia.Library;
 using System;
 
 

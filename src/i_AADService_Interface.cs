@@ -4,8 +4,6 @@ using System.Security.Permissions;
 using LordaLia.FenveTro;
 using LordaLia.WCFErrorHandlers;
 using LordaLia.WebOffice.Dom.Utils;
-using Account = LordaLia.WebOffice.Dom.Account;
-using DocService;
 using JetBrains.Annotations;
 
 namespace LordaLia.FenveTro

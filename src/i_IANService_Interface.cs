@@ -6,8 +6,6 @@ using System.ServiceModel.Web;
 using System.Security.Cryptography.X509Certificates;
 using LordaLia.FenveTro;
 using LordaLia.WebOffice.Dom.Utils;
-using Account = LordaLia.WebOffice.Dom.Account;
-using Session = DocService.Session;
 
 using LordaLia.WCFErrorHandlers;
 using JetBrains.Annotations;

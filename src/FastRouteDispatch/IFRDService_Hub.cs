@@ -3,7 +3,6 @@ using System.ServiceModel;
 using LordaLia.FenveTro;
 using LordaLia.WebOffice.Dom;
 using LordaLia.WebOffice.Dom.Utils;
-using WorkContext = DocService.WorkContext;
 
 using LordaLia.WCFErrorHandlers;
 using JetBrains.Annotations;

@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace LordaLia.FenveTro
+{
+    [DataContract]
+    public class ReqsInfo
+    {
+    }
+}
