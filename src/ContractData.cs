@@ -19,13 +19,14 @@ namespace LordaLia.FenveTro
 
         public void ReadXml(XmlReader reader)
         {
-            // An empty element means no entries; reading past it would consume the next sibling.
-            if (reader.IsEmptyElement)
+            // The wrapper element is consumed whole, an empty one (no entries) included, so the
+            // reader stops on the next sibling.
+            bool isEmpty = reader.IsEmptyElement;
+            reader.ReadStartElement();
+            if (isEmpty)
                 return;
-            reader.Read();
 
-            
-            while (reader.NodeType != XmlNodeType.EndElement)
+            while (reader.MoveToContent() == XmlNodeType.Element)
             {
                 // Keys and values are read as strings and cast, so only string type arguments
                 // work; a missing Value gives null.
@@ -33,8 +34,9 @@ namespace LordaLia.FenveTro
                 object val = reader.GetAttribute("Value");
                 // Add throws on a repeated Name, so duplicate entries in the XML fail the read.
                 this.Add((TKey)key, (TValue)val);
-                reader.Read();
+                reader.Skip();
             }
+            reader.ReadEndElement();
         }
 
         public void WriteXml(XmlWriter writer)

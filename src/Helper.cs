@@ -335,8 +335,10 @@ namespace LordaLia.FenveTro
         }
         public static string GetXmlString<T>(T document, Encoding encoding, bool omitXmlDeclaration, bool indent)
         {
-            var bytes = Serialize<T>(document, omitXmlDeclaration, indent);
-            return encoding.GetString(bytes);
+            var bytes = Serialize<T>(document, encoding, omitXmlDeclaration, indent);
+            // The writer puts the encoding's preamble (the UTF-8 BOM) first; it is no part of the text.
+            var preamble = encoding.GetPreamble().Length;
+            return encoding.GetString(bytes, preamble, bytes.Length - preamble);
         }
 
         static public T JsonDeserialize<T>(byte[] bytes)
@@ -359,8 +361,9 @@ namespace LordaLia.FenveTro
         {
             using (var ms = new MemoryStream())
             {
+                // The serializer always writes UTF-8, whatever encoding the caller names.
                 new DataContractJsonSerializer(typeof(T)).WriteObject(ms, document);
-                return encoding.GetString(ms.ToArray());
+                return Encoding.UTF8.GetString(ms.ToArray());
             }
         }
 #endregion

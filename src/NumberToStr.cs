@@ -14,10 +14,10 @@ namespace LordaLia.FenveTro
                                 {{null, "one", "two"}, 
                                  {null, "one", "two"}
                                 },                                       
-                                {{null, "oдин", "два"}, 
+                                {{null, "один", "два"}, 
                                  {null, "одна", "две"}
                                 },
-                                {{null, "oдин", "два"}, 
+                                {{null, "один", "два"}, 
                                  {null, "одна", "двi"}
                                 }
                                 };
