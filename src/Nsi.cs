@@ -1,9 +1,11 @@
 using System.Runtime.Serialization;
+using LordaLia.FenveTro;
 
 namespace LordaLia.WebOffice.Dom
 {
     /// <summary>
-    /// Reference data entries that the telegram filters name.
+    /// Reference data entries that the telegram filters name; all but the station are a code and a
+    /// name.
     /// </summary>
     public class Nsi
     {
@@ -18,43 +20,23 @@ namespace LordaLia.WebOffice.Dom
         }
 
         [DataContract]
-        public class Railway
+        public class Railway : CodeName
         {
-            [DataMember]
-            public string Code { get; set; }
-
-            [DataMember]
-            public string Name { get; set; }
         }
 
         [DataContract]
-        public class RailwayAdministration
+        public class RailwayAdministration : CodeName
         {
-            [DataMember]
-            public string Code { get; set; }
-
-            [DataMember]
-            public string Name { get; set; }
         }
 
         [DataContract]
-        public class EtsngInfo
+        public class EtsngInfo : CodeName
         {
-            [DataMember]
-            public string Code { get; set; }
-
-            [DataMember]
-            public string Name { get; set; }
         }
 
         [DataContract]
-        public class GngInfo
+        public class GngInfo : CodeName
         {
-            [DataMember]
-            public string Code { get; set; }
-
-            [DataMember]
-            public string Name { get; set; }
         }
     }
 
