@@ -18,10 +18,11 @@ namespace LordaLia.FenveTro.Tests
     {
         const string Template = "<template type=\"xsl\"><first /></template>";
 
+        static string Data(string number) => "<data doc_num=\"" + number + "\" />";
+
         [Fact]
         public void Contract() =>
-            Walk<eContract>("econtract", "uz-rwc-contract", "<data doc_num=\"N-1\" />",
-                n => "<data doc_num=\"" + n + "\" />", false, "ContractId", "DocId", "LocationId");
+            Walk<eContract>("econtract", "uz-rwc-contract", Data("N-1"), Data, false, "ContractId", "DocId", "LocationId");
 
         [Fact]
         public void Act()
@@ -41,28 +42,23 @@ namespace LordaLia.FenveTro.Tests
 
         [Fact]
         public void ExportOrder() =>
-            Walk<eEOCFD>("eocfd", "uz-rwc-eocfd", "<data doc_num=\"N-1\" />",
-                n => "<data doc_num=\"" + n + "\" />", true, "DocId", "EOId");
+            Walk<eEOCFD>("eocfd", "uz-rwc-eocfd", Data("N-1"), Data, true, "DocId", "EOId");
 
         [Fact]
         public void ArrivalNotice() =>
-            Walk<eANCFD>("ancfd", "uz-rwc-ancfd", "<data doc_num=\"N-1\" />",
-                n => "<data doc_num=\"" + n + "\" />", true, "DocId", "ANId");
+            Walk<eANCFD>("ancfd", "uz-rwc-ancfd", Data("N-1"), Data, true, "DocId", "ANId");
 
         [Fact]
         public void Readdressing() =>
-            Walk<eRACFD>("racfd", "uz-rwc-racfd", "<data doc_num=\"N-1\" />",
-                n => "<data doc_num=\"" + n + "\" />", true, "DocId", "RAId");
+            Walk<eRACFD>("racfd", "uz-rwc-racfd", Data("N-1"), Data, true, "DocId", "RAId");
 
         [Fact]
         public void Waybill() =>
-            Walk<eWLCFD>("wlcfd", "uz-rwc-wlcfd", "<data doc_num=\"N-1\" />",
-                n => "<data doc_num=\"" + n + "\" />", true, "DocId", "WLId");
+            Walk<eWLCFD>("wlcfd", "uz-rwc-wlcfd", Data("N-1"), Data, true, "DocId", "WLId");
 
         [Fact]
         public void MovementPlan() =>
-            Walk<eMPCFD>("mpcfd", "uz-rwc-mpcfd", "<data doc_num=\"N-1\" />",
-                n => "<data doc_num=\"" + n + "\" />", true, "DocId", "RTTId", "ServiceId", "AuctionId", "AuctionType");
+            Walk<eMPCFD>("mpcfd", "uz-rwc-mpcfd", Data("N-1"), Data, true, "DocId", "RTTId", "ServiceId", "AuctionId", "AuctionType");
 
         [Fact]
         public void Permission() =>
