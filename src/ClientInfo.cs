@@ -161,8 +161,8 @@ namespace LordaLia.FenveTro
                         // The argument is a string, so the numeric format does not apply and the
                         // matched digits are stored exactly as they appeared.
                         _Edrpou = string.Format("{0:00000000}", m.Groups[1].Value);
-                        // The pattern has three groups plus the whole match, so Count is 4 here.
-                        if (m.Groups.Count > 3)
+                        // With no trailing digits there is no branch, and an earlier one is cleared.
+                        if (!string.IsNullOrEmpty(m.Groups[3].Value))
                         {
                             // With an underscore, the trailing digits are the branch. This pairs
                             // with the getter, which writes _Edrpou + "_" + BranchCode.

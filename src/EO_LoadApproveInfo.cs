@@ -49,10 +49,9 @@ namespace LordaLia.FenveTro {
 		}
 		
 		/// <summary>
-		/// XmlAttribute can only hold simple values, so this class-typed member does not fit XML
-		/// attribute serialization. Change it with care if the XML form is used.
+		/// A class-typed member, so its XML form is a child element.
 		/// </summary>
-		[XmlAttribute("previous")]
+		[XmlElement("previous")]
 		[DataMemberAttribute(Name="previous", EmitDefaultValue=false)]
 		public EO_LoadPreviousApproveInfo previous {
 			get; set;

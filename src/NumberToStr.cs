@@ -21,17 +21,17 @@ namespace LordaLia.FenveTro
                                  {null, "одна", "двi"}
                                 }
                                 };
-        static string[,] d10 = {{"ten", "eleven", "twelwe", "thirteen", "fourteen", "fifteen", "sixteen", "seventeen", "eighteen", "nineteen"},
+        static string[,] d10 = {{"ten", "eleven", "twelve", "thirteen", "fourteen", "fifteen", "sixteen", "seventeen", "eighteen", "nineteen"},
                                 {"десять", "одиннадцать", "двенадцать", "тринадцать", "четырнадцать", "пятнадцать", "шестнадцать", "семнадцать", "восемнадцать", "девятнадцать"},
                                 {"десять", "одинадцять", "дванадцять", "тринадцять", "чотирнадцять", "п'ятнадцять", "шiстнадцять", "сiмнадцять", "вiсімнадцять", "дев'ятнадцять"}
                                };
 
-        static string[,] d20 = {{null, null, "twenty", "thirty", "fourty", "fifty", "sixty", "seventy", "eighty", "ninety"},
+        static string[,] d20 = {{null, null, "twenty", "thirty", "forty", "fifty", "sixty", "seventy", "eighty", "ninety"},
                                 {null, null, "двадцать", "тридцать", "сорок", "пятьдесят", "шестьдесят", "семьдесят", "восемьдесят", "девяносто"},
                                 {null, null, "двадцять", "тридцять", "сорок", "п'ятдесят", "шiстдесят", "сiмдесят", "вiсiмдесят", "дев'яносто"}
                                };
 
-        static string[,] d100 ={{null, "hundred", null, null, null, null, null, null, null, null},
+        static string[,] d100 ={{null, "hundred", "two hundred", "three hundred", "four hundred", "five hundred", "six hundred", "seven hundred", "eight hundred", "nine hundred"},
                                 {null, "сто", "двести", "триста", "четыреста", "пятьсот", "шестьсот", "семьсот", "восемьсот", "девятьсот"},
                                 {null, "сто", "двiстi", "триста", "чотириста", "п'ятсот", "шiстсот", "сiмсот", "вiсiмсот", "дев'ятсот"}
                                };
@@ -49,7 +49,7 @@ namespace LordaLia.FenveTro
                                         {"а", "и", ""},
                                         {"а", "i", ""}
                                       };
-        static string[] d10_9 = { "bilion", "миллиард", "мiл'ярд" };
+        static string[] d10_9 = { "billion", "миллиард", "мiл'ярд" };
         static string[] d10_9_short = { "bln", "млрд", "млрд" };
         static string[,] d10_69_pstfx ={ { "", "s", "s" },
                                         {"", "а", "ов"},

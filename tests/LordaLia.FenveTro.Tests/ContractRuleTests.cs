@@ -14,6 +14,8 @@ namespace LordaLia.FenveTro.Tests
             Assert.Equal("12345678", client._Edrpou);
             Assert.Equal("42", client.BranchCode);
             Assert.Equal("12345678_42", client.Edrpou);
+            client.Edrpou = "87654321";
+            Assert.Equal("87654321", client.Edrpou);
 
             client.Edrpou = "ЄДРПОУ невідомий";
             Assert.Null(client._Edrpou);

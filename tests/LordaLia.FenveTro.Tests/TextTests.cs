@@ -32,6 +32,7 @@ namespace LordaLia.FenveTro.Tests
             Assert.Equal("одна тисяча одна ", NumberToStr.Convert(1001, 2, 1));
             Assert.Equal("минус сорок два ", NumberToStr.Convert(-42, 1));
             Assert.Equal("ноль", NumberToStr.Convert(0, 1));
+            Assert.Equal("one million two hundred thirty four thousand five hundred sixty seven ", NumberToStr.Convert(1234567, 0));
             Assert.Equal("три млн двi тис. сто ", NumberToStr.Convert(3002100, 2, 0, true));
         }
 

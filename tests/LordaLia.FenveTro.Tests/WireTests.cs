@@ -11,8 +11,8 @@ namespace LordaLia.FenveTro.Tests
 {
     public class WireTests
     {
-        /// <summary>XmlSerializer can't be built for these (a nullable or class member marked [XmlAttribute]).</summary>
-        static readonly string[] NotXmlSerializable = { "IdName", "EO_LoadApproveInfo" };
+        /// <summary>XmlSerializer can't be built for these (a nullable member marked [XmlAttribute]).</summary>
+        static readonly string[] NotXmlSerializable = { "IdName" };
 
         /// <summary>
         /// Members that only write to XML (or only to the data contract) are lost on the first read;
@@ -34,6 +34,15 @@ namespace LordaLia.FenveTro.Tests
                 AssertStable(type, o => { var w = new StringWriter(); using (var x = XmlWriter.Create(w)) serializer.WriteObject(x, o); return w.ToString(); },
                     text => serializer.ReadObject(XmlReader.Create(new StringReader(text))));
             }
+        }
+
+        [Fact]
+        public void EoApproval_KeepsThePreviousDecisionInXml()
+        {
+            var serializer = new XmlSerializer(typeof(EO_LoadApproveInfo));
+            var w = new StringWriter();
+            serializer.Serialize(w, new EO_LoadApproveInfo { reason = "now", previous = new EO_LoadPreviousApproveInfo { reason = "before" } });
+            Assert.Equal("before", ((EO_LoadApproveInfo)serializer.Deserialize(new StringReader(w.ToString()))).previous.reason);
         }
 
         static void AssertStable(Type type, Func<object, string> write, Func<string, object> read)
