@@ -218,22 +218,22 @@ namespace LordaLia.FenveTro
             {
                 if (DocumentDataXml == null)
                     return null;
-                using (var _st = new MemoryStream())
+                using (var _stream = new MemoryStream())
                 {
-                    var _sett = new XmlWriterSettings();
-                    _sett.Encoding = new UTF8Encoding(false);
-                    _sett.OmitXmlDeclaration = true;
+                    var _settings = new XmlWriterSettings();
+                    _settings.Encoding = new UTF8Encoding(false);
+                    _settings.OmitXmlDeclaration = true;
 
-                    using (var writer = XmlWriter.Create(_st, _sett))
+                    using (var writer = XmlWriter.Create(_stream, _settings))
                     {
                         // The element is loaded into a fresh document before saving, so the output
                         // depends only on its own markup and not on its owner document.
-                        var _l = new XmlDocument();
-                        _l.LoadXml(DocumentDataXml.OuterXml);
-                        _l.Save(writer);
+                        var _doc = new XmlDocument();
+                        _doc.LoadXml(DocumentDataXml.OuterXml);
+                        _doc.Save(writer);
                     }
 
-                    return _st.ToArray();
+                    return _stream.ToArray();
                 }
             }
         }
@@ -250,27 +250,27 @@ namespace LordaLia.FenveTro
             {
                 if (_eData != null)
                 {
-                    var _l = new XmlDocument();
-                    _l.LoadXml(Helper.GetXmlString<eEOCFDData>(_eData));
-                    return _l.DocumentElement;
+                    var _doc = new XmlDocument();
+                    _doc.LoadXml(Helper.GetXmlString<eEOCFDData>(_eData));
+                    return _doc.DocumentElement;
                 }
                 if (_PrevDocumentData != null)
                 {
                     string _ch = null;
-                    var _l = new XmlDocument();
-                    _l.LoadXml(Helper.GetXmlString<UzRwcEOCFD>(_PrevDocumentData));
+                    var _prevDoc = new XmlDocument();
+                    _prevDoc.LoadXml(Helper.GetXmlString<UzRwcEOCFD>(_PrevDocumentData));
                     if (_PrevDocumentData.Changes != null)
                     {
-                        var _l1 = new XmlDocument();
-                        _l1.LoadXml(Helper.GetXmlString<UzRwcEOCFDChanges>(_PrevDocumentData.Changes));
-                        _ch = _l1.DocumentElement.OuterXml;
+                        var _changesDoc = new XmlDocument();
+                        _changesDoc.LoadXml(Helper.GetXmlString<UzRwcEOCFDChanges>(_PrevDocumentData.Changes));
+                        _ch = _changesDoc.DocumentElement.OuterXml;
                     }
-                    var _ld = new XmlDocument();
-                    var _e = _ld.CreateElement("document-data");
-                    _e.InnerXml = _l.DocumentElement.OuterXml + (!string.IsNullOrEmpty(_ch) ? _ch : "");
-                    _ld.AppendChild(_e);
+                    var _dataDoc = new XmlDocument();
+                    var _dataElement = _dataDoc.CreateElement("document-data");
+                    _dataElement.InnerXml = _prevDoc.DocumentElement.OuterXml + (!string.IsNullOrEmpty(_ch) ? _ch : "");
+                    _dataDoc.AppendChild(_dataElement);
 
-                    return _ld.DocumentElement;
+                    return _dataDoc.DocumentElement;
                 }
                 return null;
             }
@@ -281,17 +281,17 @@ namespace LordaLia.FenveTro
             {
                 // Setting one kind of content clears the other, so at most one of
                 // _PrevDocumentData and _eData is non-null.
-                foreach (System.Xml.XmlNode _n in value)
-                    if (_n.LocalName == "uz-rwc-eocfd")
+                foreach (System.Xml.XmlNode _node in value)
+                    if (_node.LocalName == "uz-rwc-eocfd")
                     {
-                        _PrevDocumentData = Helper.Deserialize<UzRwcEOCFD>(Encoding.UTF8.GetBytes(_n.OuterXml));
+                        _PrevDocumentData = Helper.Deserialize<UzRwcEOCFD>(Encoding.UTF8.GetBytes(_node.OuterXml));
                         _eData = null;
                     }
-                    else if (_n.LocalName == "uz-rwc-eocfd-changes" && _PrevDocumentData != null)
+                    else if (_node.LocalName == "uz-rwc-eocfd-changes" && _PrevDocumentData != null)
                     {
-                        _PrevDocumentData.Changes = Helper.Deserialize<UzRwcEOCFDChanges>(Encoding.UTF8.GetBytes(_n.OuterXml));
+                        _PrevDocumentData.Changes = Helper.Deserialize<UzRwcEOCFDChanges>(Encoding.UTF8.GetBytes(_node.OuterXml));
                     }
-                    else if (_n.LocalName == "data")
+                    else if (_node.LocalName == "data")
                     {
                         _PrevDocumentData = null;
                         // The whole incoming element is deserialized here, not only the data
@@ -393,20 +393,20 @@ namespace LordaLia.FenveTro
         public UzRwcEOCFD BuildNewUzRwc()
         {
             string _ch = null;
-            var _l = new XmlDocument();
-            _l.LoadXml(Helper.GetXmlString<UzRwcEOCFD>(this));
+            var _prevDoc = new XmlDocument();
+            _prevDoc.LoadXml(Helper.GetXmlString<UzRwcEOCFD>(this));
             if (this.Changes != null)
             {
-                var _l1 = new XmlDocument();
-                _l1.LoadXml(Helper.GetXmlString<UzRwcEOCFDChanges>(Changes));
-                _ch = _l1.DocumentElement.OuterXml;
+                var _changesDoc = new XmlDocument();
+                _changesDoc.LoadXml(Helper.GetXmlString<UzRwcEOCFDChanges>(Changes));
+                _ch = _changesDoc.DocumentElement.OuterXml;
             }
-            var _ld = new XmlDocument();
-            var _e = _ld.CreateElement("document-data");
-            _e.InnerXml = _l.DocumentElement.OuterXml + (!string.IsNullOrEmpty(_ch) ? _ch : "");
-            _ld.AppendChild(_e);
+            var _dataDoc = new XmlDocument();
+            var _dataElement = _dataDoc.CreateElement("document-data");
+            _dataElement.InnerXml = _prevDoc.DocumentElement.OuterXml + (!string.IsNullOrEmpty(_ch) ? _ch : "");
+            _dataDoc.AppendChild(_dataElement);
 
-            return new UzRwcEOCFD { DocumentDataXml = _ld.DocumentElement };
+            return new UzRwcEOCFD { DocumentDataXml = _dataDoc.DocumentElement };
         }
 
         /// <summary>
@@ -415,12 +415,12 @@ namespace LordaLia.FenveTro
         /// </summary>
         public string ToLog()
         {
-            var _s = SignerInfo != null ? Helper.GetXmlString<SignerInfo>(SignerInfo, true) : "";
-            var _d = _eData != null ? _eData.ToLog() : "<document-data>" + _PrevDocumentData.ToLog() + "</document-data>";
-            var _i = !string.IsNullOrEmpty(Signature) ? "<signature>" + Signature + "</signature>": "";
-            var _c = Changes != null ? Helper.GetXmlString<UzRwcEOCFDChanges>(Changes, true) : "";
+            var _signer = SignerInfo != null ? Helper.GetXmlString<SignerInfo>(SignerInfo, true) : "";
+            var _data = _eData != null ? _eData.ToLog() : "<document-data>" + _PrevDocumentData.ToLog() + "</document-data>";
+            var _signature = !string.IsNullOrEmpty(Signature) ? "<signature>" + Signature + "</signature>": "";
+            var _changes = Changes != null ? Helper.GetXmlString<UzRwcEOCFDChanges>(Changes, true) : "";
             var _sb = new StringBuilder();
-            _sb.AppendFormat("<uz-rwc-eocfd>{0}{1}{2}</uz-rwc-eocfd>{3}", _s, _d, _i, _c);
+            _sb.AppendFormat("<uz-rwc-eocfd>{0}{1}{2}</uz-rwc-eocfd>{3}", _signer, _data, _signature, _changes);
             return _sb.ToString();
         }
     }
@@ -539,10 +539,10 @@ namespace LordaLia.FenveTro
             // chain. They are saved here and written back afterwards. Each GetData call on the new
             // layer reaches the same innermost EOCFDData.
             var _docId = UzRwc.GetData().DocId;
-            var _eoid = UzRwc.GetData().EOId;
+            var _eoId = UzRwc.GetData().EOId;
             UzRwc = UzRwc.BuildNewUzRwc();
             UzRwc.GetData().DocId = _docId;
-            UzRwc.GetData().EOId = _eoid;
+            UzRwc.GetData().EOId = _eoId;
 
             return UzRwc.DocumentData;
         }
@@ -573,20 +573,20 @@ namespace LordaLia.FenveTro
         {
             var _sb = new StringBuilder();
             _sb.AppendFormat("<eocfd>{0}</eocfd>", UzRwc.ToLog());
-            using (var _st = new MemoryStream())
+            using (var _stream = new MemoryStream())
             {
-                var _sett = new XmlWriterSettings();
-                _sett.Encoding = new UTF8Encoding(false);
-                _sett.Indent = true;
+                var _settings = new XmlWriterSettings();
+                _settings.Encoding = new UTF8Encoding(false);
+                _settings.Indent = true;
 
-                using (var writer = XmlWriter.Create(_st, _sett))
+                using (var writer = XmlWriter.Create(_stream, _settings))
                 {
-                    var _l = new XmlDocument();
-                    _l.LoadXml(_sb.ToString());
-                    _l.Save(writer);
+                    var _doc = new XmlDocument();
+                    _doc.LoadXml(_sb.ToString());
+                    _doc.Save(writer);
                 }
 
-                return System.Text.Encoding.UTF8.GetString(_st.ToArray());
+                return System.Text.Encoding.UTF8.GetString(_stream.ToArray());
             }
         }
     }

@@ -55,21 +55,21 @@ namespace LordaLia.FenveTro
                 {
                     string strUzRwcMPCFDChanges = null;
 
-                    XmlDocument doc1 = new XmlDocument();
-                    doc1.LoadXml(Helper.GetXmlString(_PrevDocumentData));
+                    XmlDocument prevDoc = new XmlDocument();
+                    prevDoc.LoadXml(Helper.GetXmlString(_PrevDocumentData));
 
                     // Changes belong to the previous link, so they are written immediately after
                     // it inside document-data.
                     if (_PrevDocumentData.Changes != null)
                     {
-                        XmlDocument doc2 = new XmlDocument();
-                        doc2.LoadXml(Helper.GetXmlString(_PrevDocumentData.Changes));
-                        strUzRwcMPCFDChanges = doc2.DocumentElement.OuterXml;
+                        XmlDocument changesDoc = new XmlDocument();
+                        changesDoc.LoadXml(Helper.GetXmlString(_PrevDocumentData.Changes));
+                        strUzRwcMPCFDChanges = changesDoc.DocumentElement.OuterXml;
                     }
 
                     XmlDocument doc = new XmlDocument();
-                    XmlElement elem = (XmlElement)doc.CreateElement("document-data");
-                    elem.InnerXml = doc1.DocumentElement.OuterXml +
+                    XmlElement elem = doc.CreateElement("document-data");
+                    elem.InnerXml = prevDoc.DocumentElement.OuterXml +
                         (!string.IsNullOrEmpty(strUzRwcMPCFDChanges) ? strUzRwcMPCFDChanges : "");
 
                     doc.AppendChild(elem);
@@ -91,10 +91,10 @@ namespace LordaLia.FenveTro
 
                 using (System.IO.MemoryStream ms = new System.IO.MemoryStream())
                 {
-                    XmlWriterSettings XWSettings = new XmlWriterSettings();
-                    XWSettings.Encoding = new UTF8Encoding(false);
-                    XWSettings.OmitXmlDeclaration = true;
-                    using (XmlWriter writer = XmlWriter.Create(ms, XWSettings))
+                    XmlWriterSettings settings = new XmlWriterSettings();
+                    settings.Encoding = new UTF8Encoding(false);
+                    settings.OmitXmlDeclaration = true;
+                    using (XmlWriter writer = XmlWriter.Create(ms, settings))
                     {
                         XmlDocument tmpXmlDoc = new XmlDocument();
                         tmpXmlDoc.LoadXml(value.OuterXml);
@@ -218,26 +218,24 @@ namespace LordaLia.FenveTro
         {
             string strUzRwcMPCFDChanges = null;
 
-            XmlDocument doc1 = new XmlDocument();
-            doc1.LoadXml(Helper.GetXmlString(this));
+            XmlDocument prevDoc = new XmlDocument();
+            prevDoc.LoadXml(Helper.GetXmlString(this));
 
             if (Changes != null)
             {
-                XmlDocument doc2 = new XmlDocument();
-                doc2.LoadXml(Helper.GetXmlString(this.Changes));
-                strUzRwcMPCFDChanges = doc2.DocumentElement.OuterXml;
+                XmlDocument changesDoc = new XmlDocument();
+                changesDoc.LoadXml(Helper.GetXmlString(this.Changes));
+                strUzRwcMPCFDChanges = changesDoc.DocumentElement.OuterXml;
             }
 
             XmlDocument doc = new XmlDocument();
-            XmlElement elem = (XmlElement)doc.CreateElement("document-data");
-            elem.InnerXml = doc1.DocumentElement.OuterXml +
+            XmlElement elem = doc.CreateElement("document-data");
+            elem.InnerXml = prevDoc.DocumentElement.OuterXml +
                 (!string.IsNullOrEmpty(strUzRwcMPCFDChanges) ? strUzRwcMPCFDChanges : "");
 
             doc.AppendChild(elem);
 
-            UzRwcMPCFD uzRwcMPCFD = new UzRwcMPCFD();
-            uzRwcMPCFD.DocumentDataXml = doc.DocumentElement;
-            return uzRwcMPCFD;
+            return new UzRwcMPCFD { DocumentDataXml = doc.DocumentElement };
         }
 
         /// <summary>
@@ -391,10 +389,10 @@ namespace LordaLia.FenveTro
 
             using (System.IO.MemoryStream ms = new System.IO.MemoryStream())
             {
-                XmlWriterSettings XWSettings = new XmlWriterSettings();
-                XWSettings.Encoding = new UTF8Encoding(false);
-                XWSettings.Indent = true;
-                using (XmlWriter writer = XmlWriter.Create(ms, XWSettings))
+                XmlWriterSettings settings = new XmlWriterSettings();
+                settings.Encoding = new UTF8Encoding(false);
+                settings.Indent = true;
+                using (XmlWriter writer = XmlWriter.Create(ms, settings))
                 {
                     XmlDocument tmpXmlDoc = new XmlDocument();
                     tmpXmlDoc.LoadXml(sb.ToString());

@@ -203,21 +203,21 @@ namespace LordaLia.FenveTro
                 }
                 if(_PrevDocumentData != null)
                 {
-                    string str1 = null;
+                    string changesXml = null;
 
-                    var xDoc1 = new XmlDocument();
-                    xDoc1.LoadXml(Helper.GetXmlString(_PrevDocumentData));
+                    var prevDoc = new XmlDocument();
+                    prevDoc.LoadXml(Helper.GetXmlString(_PrevDocumentData));
                     if(_PrevDocumentData.Changes != null)
                     {
-                        var xDoc11 = new XmlDocument();
-                        xDoc11.LoadXml(Helper.GetXmlString(_PrevDocumentData.Changes));
-                        str1 = xDoc11.DocumentElement.OuterXml;
+                        var changesDoc = new XmlDocument();
+                        changesDoc.LoadXml(Helper.GetXmlString(_PrevDocumentData.Changes));
+                        changesXml = changesDoc.DocumentElement.OuterXml;
                     }
                     var xDoc = new XmlDocument();
                     var xEl = xDoc.CreateElement("document-data");
                     // Same layout as BuildNewUzRwc: the previous level followed by its changes
                     // element, if any, inside one document-data element.
-                    xEl.InnerXml = xDoc1.DocumentElement.OuterXml + (!string.IsNullOrEmpty(str1) ? str1 : "");
+                    xEl.InnerXml = prevDoc.DocumentElement.OuterXml + (!string.IsNullOrEmpty(changesXml) ? changesXml : "");
                     xDoc.AppendChild(xEl);
 
                     return xDoc.DocumentElement;
@@ -236,20 +236,20 @@ namespace LordaLia.FenveTro
                 // The bytes kept here are what a signature covers, so they are produced once on
                 // set: UTF-8 without BOM and without an XML declaration. Changing these settings
                 // changes the signed bytes and breaks verification of existing signatures.
-                using (var ms1 = new System.IO.MemoryStream())
+                using (var ms = new System.IO.MemoryStream())
                 {
                     var settings = new XmlWriterSettings
                     {
                         Encoding = new System.Text.UTF8Encoding(false),
                         OmitXmlDeclaration = true
                     };
-                    using (var writer = XmlWriter.Create(ms1, settings))
+                    using (var writer = XmlWriter.Create(ms, settings))
                     {
                         var xDoc = new XmlDocument();
                         xDoc.LoadXml(value.OuterXml);
                         xDoc.Save(writer);
                     }
-                    _DocumentData = ms1.ToArray();
+                    _DocumentData = ms.ToArray();
                 }
 
                 // Children are read in document order, so a changes element is attached only if it
@@ -364,18 +364,18 @@ namespace LordaLia.FenveTro
         /// </summary>
         public UzRwcANCFD BuildNewUzRwc()
         {
-            string str1 = null;
-            var xDoc1 = new XmlDocument();
-            xDoc1.LoadXml(Helper.GetXmlString(this));
+            string changesXml = null;
+            var prevDoc = new XmlDocument();
+            prevDoc.LoadXml(Helper.GetXmlString(this));
             if (Changes != null)
             {
-                var xDoc11 = new XmlDocument();
-                xDoc11.LoadXml(Helper.GetXmlString(Changes));
-                str1 = xDoc11.DocumentElement.OuterXml;
+                var changesDoc = new XmlDocument();
+                changesDoc.LoadXml(Helper.GetXmlString(Changes));
+                changesXml = changesDoc.DocumentElement.OuterXml;
             }
             var xDoc = new XmlDocument();
             var xEl = xDoc.CreateElement("document-data");
-            xEl.InnerXml = xDoc1.DocumentElement.OuterXml + (!string.IsNullOrEmpty(str1) ? str1 : "");
+            xEl.InnerXml = prevDoc.DocumentElement.OuterXml + (!string.IsNullOrEmpty(changesXml) ? changesXml : "");
             xDoc.AppendChild(xEl);
 
             return new UzRwcANCFD() { DocumentDataXml = xDoc.DocumentElement };
@@ -388,12 +388,12 @@ namespace LordaLia.FenveTro
             // changes are written after it, which follows the signed layout.
             string Data_s = (_eData != null) ? _eData.ToLog() :  "<document-data>" + _PrevDocumentData.ToLog() + "</document-data>";
             string Signature_s = !string.IsNullOrEmpty(Signature) ? "<signature>" + Signature + "</signature>": "";
-            string Chanhes_s = Changes != null ? Helper.GetXmlString(Changes, true) : "";
+            string Changes_s = Changes != null ? Helper.GetXmlString(Changes, true) : "";
             
             var sb = new System.Text.StringBuilder();
             // The changes element goes after the closing tag, as a sibling, which matches where it
             // sits in the chain XML.
-            sb.AppendFormat("<uz-rwc-ancfd>{0}{1}{2}</uz-rwc-ancfd>{3}", SignerInfo_s, Data_s, Signature_s, Chanhes_s);
+            sb.AppendFormat("<uz-rwc-ancfd>{0}{1}{2}</uz-rwc-ancfd>{3}", SignerInfo_s, Data_s, Signature_s, Changes_s);
             return sb.ToString();
         }
     }
@@ -447,19 +447,19 @@ namespace LordaLia.FenveTro
         public List<SignerInfo> GetSignerInfo()
         {
             if (UzRwc == null) return null;
-            var sl = new List<SignerInfo>();
-            UzRwc.FillSignerInfo(ref sl);
-            sl.Reverse();
-            return sl;
+            var signers = new List<SignerInfo>();
+            UzRwc.FillSignerInfo(ref signers);
+            signers.Reverse();
+            return signers;
         }
 
         public List<UzRwcANCFDChanges> GetChanges()
         {
             if (UzRwc == null) return null;
-            var sl = new List<UzRwcANCFDChanges>();
-            UzRwc.FillChanges(ref sl);
-            sl.Reverse();
-            return sl;
+            var changes = new List<UzRwcANCFDChanges>();
+            UzRwc.FillChanges(ref changes);
+            changes.Reverse();
+            return changes;
         }
 
         public string GetSignature()
@@ -471,10 +471,10 @@ namespace LordaLia.FenveTro
         public List<VerifyData> GetVerifyData()
         {
             if (UzRwc == null) return null;
-            var vdl = new List<VerifyData>();
-            UzRwc.FillVerifyData(ref vdl);
-            vdl.Reverse();
-            return vdl;
+            var verifyData = new List<VerifyData>();
+            UzRwc.FillVerifyData(ref verifyData);
+            verifyData.Reverse();
+            return verifyData;
         }
 
         public byte[] GetDataForSign()
@@ -492,13 +492,13 @@ namespace LordaLia.FenveTro
         {
             if (UzRwc == null) return null;
             if (string.IsNullOrEmpty(UzRwc.Signature)) return UzRwc.DocumentData;
-            var DocId = UzRwc.GetData().DocId;
-            var ANId = UzRwc.GetData().ANId;
+            var docId = UzRwc.GetData().DocId;
+            var anId = UzRwc.GetData().ANId;
 
             UzRwc = UzRwc.BuildNewUzRwc();
 
-            UzRwc.GetData().DocId = DocId;
-            UzRwc.GetData().ANId = ANId;
+            UzRwc.GetData().DocId = docId;
+            UzRwc.GetData().ANId = anId;
             return UzRwc.DocumentData;
         }
 

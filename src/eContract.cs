@@ -174,10 +174,7 @@ namespace LordaLia.FenveTro
                     // Reloading the text through XmlDocument is what produces the indented output.
                     xdoc.Save(xw);
                 }
-                byte[] b = ms.ToArray();
-
-                string resultString = System.Text.Encoding.UTF8.GetString(b);
-                return resultString;
+                return System.Text.Encoding.UTF8.GetString(ms.ToArray());
             }
         }
     }

@@ -62,9 +62,9 @@ namespace LordaLia.FenveTro
           }
 
           XmlDocument doc = new XmlDocument();
-          XmlElement el_device = doc.CreateElement("document-data");
-          el_device.InnerXml = doc_prev.DocumentElement.OuterXml + (!String.IsNullOrEmpty(changes) ? changes : "");
-          doc.AppendChild(el_device);
+          XmlElement el_data = doc.CreateElement("document-data");
+          el_data.InnerXml = doc_prev.DocumentElement.OuterXml + (!String.IsNullOrEmpty(changes) ? changes : "");
+          doc.AppendChild(el_data);
 
           return doc.DocumentElement;
         }
@@ -256,9 +256,9 @@ namespace LordaLia.FenveTro
       }
 
       XmlDocument doc = new XmlDocument();
-      XmlElement el_device = doc.CreateElement("document-data");
-      el_device.InnerXml = doc_prev.DocumentElement.OuterXml + (!String.IsNullOrEmpty(changes) ? changes : "");
-      doc.AppendChild(el_device);
+      XmlElement el_data = doc.CreateElement("document-data");
+      el_data.InnerXml = doc_prev.DocumentElement.OuterXml + (!String.IsNullOrEmpty(changes) ? changes : "");
+      doc.AppendChild(el_data);
 
       // Assigning through DocumentDataXml runs the setter, which fills DocumentData and
       // PrevDocumentData for the new layer.
