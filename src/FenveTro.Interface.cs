@@ -241,27 +241,27 @@ namespace LordaLia.FenveTro
                 else if (_PrevDocumentData != null)
                 {
                     string changes = null;
-                    XmlDocument doc = new XmlDocument();
+                    XmlDocument prevDoc = new XmlDocument();
                     
-                    doc.LoadXml(Helper.GetXmlString(_PrevDocumentData));
+                    prevDoc.LoadXml(Helper.GetXmlString(_PrevDocumentData));
 
                     // ContractChanges is XmlIgnore, so it is not part of the previous contract's
                     // own XML. It has to be appended here as a sibling, or the changes are lost on
                     // a round trip.
                     if (_PrevDocumentData.ContractChanges != null)
                     {
-                        XmlDocument doc2 = new XmlDocument();
-                        doc2.LoadXml(Helper.GetXmlString(_PrevDocumentData.ContractChanges));
+                        XmlDocument changesDoc = new XmlDocument();
+                        changesDoc.LoadXml(Helper.GetXmlString(_PrevDocumentData.ContractChanges));
 
-                        changes = doc2.DocumentElement.OuterXml;
+                        changes = changesDoc.DocumentElement.OuterXml;
                     }
 
-                    XmlDocument doc3 = new XmlDocument();
-                    XmlElement el = doc3.CreateElement("document-data");
-                    el.InnerXml = doc.DocumentElement.OuterXml + (!string.IsNullOrEmpty(changes) ? changes : "");
-                    doc3.AppendChild(el);
+                    XmlDocument dataDoc = new XmlDocument();
+                    XmlElement el = dataDoc.CreateElement("document-data");
+                    el.InnerXml = prevDoc.DocumentElement.OuterXml + (!string.IsNullOrEmpty(changes) ? changes : "");
+                    dataDoc.AppendChild(el);
 
-                    return doc3.DocumentElement;
+                    return dataDoc.DocumentElement;
                 }
 
                 // Null is returned when neither contract data nor a previous contract was set, for
@@ -400,24 +400,24 @@ namespace LordaLia.FenveTro
         public UzRwcContract BuildNewUzRwcContract()
         {
             string changes = null;
-            XmlDocument doc = new XmlDocument();
+            XmlDocument prevDoc = new XmlDocument();
 
-            doc.LoadXml(Helper.GetXmlString(this));
+            prevDoc.LoadXml(Helper.GetXmlString(this));
 
             if (this.ContractChanges != null)
             {
-                XmlDocument doc2 = new XmlDocument();
-                doc2.LoadXml(Helper.GetXmlString(this.ContractChanges));
+                XmlDocument changesDoc = new XmlDocument();
+                changesDoc.LoadXml(Helper.GetXmlString(this.ContractChanges));
 
-                changes = doc2.DocumentElement.OuterXml;
+                changes = changesDoc.DocumentElement.OuterXml;
             }
 
-            XmlDocument doc3 = new XmlDocument();
-            XmlElement el = doc3.CreateElement("document-data");
-            el.InnerXml = doc.DocumentElement.OuterXml + (!string.IsNullOrEmpty(changes) ? changes : "");
-            doc3.AppendChild(el);
+            XmlDocument dataDoc = new XmlDocument();
+            XmlElement el = dataDoc.CreateElement("document-data");
+            el.InnerXml = prevDoc.DocumentElement.OuterXml + (!string.IsNullOrEmpty(changes) ? changes : "");
+            dataDoc.AppendChild(el);
 
-            return new UzRwcContract { DocumentDataXml = doc3.DocumentElement };
+            return new UzRwcContract { DocumentDataXml = dataDoc.DocumentElement };
         }
 
         /// <summary>

@@ -39,7 +39,7 @@ namespace LordaLia.FenveTro
             {
                 // Only the exact text "1" reads as true; "true", " 1", null or any other text sets
                 // false, never null.
-                IsConcluded = value == "1" ? true : false;
+                IsConcluded = value == "1";
             }
         }
 
@@ -64,7 +64,7 @@ namespace LordaLia.FenveTro
             {
                 // Only the exact text "1" reads as true; anything else, including null, sets
                 // false.
-                IsBudgetManager = value == "1" ? true : false;
+                IsBudgetManager = value == "1";
             }
         }
 
@@ -564,7 +564,7 @@ namespace LordaLia.FenveTro
             set
             {
                 // Only the exact text "1" sets true; any other text, including null, sets false.
-                RTTEmpty = value == "1" ? true : false;
+                RTTEmpty = value == "1";
             }
         }
     }

@@ -74,7 +74,7 @@ namespace LordaLia.FenveTro
                 int n = (int)(money % 1000);
                 money /= 1000;
 
-                int _nGen = System.Convert.ToInt16(i == 0 ? nGen != 0 : (i == 1 ? true : false));
+                int _nGen = System.Convert.ToInt16(i == 0 ? nGen != 0 : i == 1);
                 if (n / 100 != 0) tmp += d100[nLang, n / 100] + " ";
                 if (n % 100 > 9)
                     if (n % 100 >= 20) tmp += d20[nLang, n % 100 / 10] + " ";
